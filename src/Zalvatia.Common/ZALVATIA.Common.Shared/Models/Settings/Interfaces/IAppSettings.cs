@@ -1,0 +1,6 @@
+namespace ZALVATIA.Common.Shared.Models.Settings.Interfaces
+{
+    public interface IAppSettings
+    {
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Threading;
+using Xunit;
+using ZALVATIA.Common.Services.Cache;
+using ZALVATIA.Common.Services.Settings;
+using ZALVATIA.Common.Shared.Models.Settings.Interfaces;
+
+namespace ZALVATIA.Common.Tests
+{
+    public class TestSettings : IAppSettings
+    {
+        public string Name { get; set; } = "default";
+    }
+
+    public class ServicesTests
+    {
+        [Fact]
+        public void OneCacheForEachType()
+        {
+            CacheProviderService provider = new CacheProviderService();
+            provider.GetCache<string>().Add("a", "one");
+
+            Assert.Equal("one", provider.GetCache<string>().Get("a"));
+            Assert.Null(provider.GetCache<object>().Get("a"));
+        }
+
+        [Fact]
+        public void ItemsExpire()
+        {
+            CacheProviderService provider = new CacheProviderService();
+            provider.GetCache<object>(TimeSpan.FromMilliseconds(1)).Add("a", "gone");
+            Thread.Sleep(50);
+            Assert.Null(provider.GetCache<object>().Get("a"));
+        }
+
+        [Fact]
+        public void LoadsTheFileOrTheDefaults()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "{\"Name\":\"loaded\"}");
+
+            Assert.Equal("loaded", AppSettingsService<TestSettings>.LoadFromFile(file).Name);
+            File.Delete(file);
+            Assert.Equal("default", AppSettingsService<TestSettings>.LoadFromFile(file).Name);
+        }
+    }
+}
