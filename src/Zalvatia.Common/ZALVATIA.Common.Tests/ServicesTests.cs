@@ -16,21 +16,14 @@ namespace ZALVATIA.Common.Tests
     public class ServicesTests
     {
         [Fact]
-        public void OneCacheForEachType()
-        {
-            CacheProviderService provider = new CacheProviderService();
-            provider.GetCache<string>().Add("a", "one");
-
-            Assert.Equal("one", provider.GetCache<string>().Get("a"));
-            Assert.Null(provider.GetCache<object>().Get("a"));
-        }
-
-        [Fact]
-        public void ItemsExpire()
+        public void OneCacheForEachTypeWithItsOwnRetention()
         {
             CacheProviderService provider = new CacheProviderService();
             provider.GetCache<object>(TimeSpan.FromMilliseconds(1)).Add("a", "gone");
+            provider.GetCache<string>().Add("a", "kept");
             Thread.Sleep(50);
+
+            Assert.Equal("kept", provider.GetCache<string>().Get("a"));
             Assert.Null(provider.GetCache<object>().Get("a"));
         }
 

@@ -43,9 +43,12 @@ namespace ZALVATIA.Common.Services.Cache
 
         public ICache<T> GetCache<T>(TimeSpan retention) where T : class
         {
+            TimeSpan defaultRetention = DefaultCacheRetentionTime;
             DefaultCacheRetentionTime = retention;
+            ICache<T> result = GetCache<T>();
+            DefaultCacheRetentionTime = defaultRetention;
 
-            return GetCache<T>();
+            return result;
         }
     }
 }
