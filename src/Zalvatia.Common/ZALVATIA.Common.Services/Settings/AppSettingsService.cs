@@ -18,8 +18,6 @@ namespace ZALVATIA.Common.Services.Settings
                 {
                     string jsonData = sr.ReadToEnd();
                     data = JsonConvert.DeserializeObject<T>(jsonData);
-                    sr.Close();
-                    sr.Dispose();
                 }
             }
             catch (Exception)
